@@ -79,8 +79,8 @@ namespace lorrevia.com.Bridge.Common
                 }
             }
             Directory.CreateDirectory(Path.GetDirectoryName(m_FilePath));
-            File.WriteAllText(m_FilePath, aBuilder.ToString());
             m_Text = aBuilder.ToString();
+            File.WriteAllText(m_FilePath, m_Text);
         }
 
         /// <summary>Deletes the file; true when a file was deleted</summary>
