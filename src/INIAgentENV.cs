@@ -698,9 +698,9 @@ namespace lorrevia.com.UCS.Common {
             // Written as Plain, the BSTRX is assumed to be encrypted by SetStringSingleValue with
             // c_Key010800. doGetVersion010800 reads it back as Crypted with the same key.
             s_INIFile[c_NodeInfo].SetStringSingleValue(c_Key010800, bstr.Plain);
-            if (!s_UseIntelligence) {
-                // Skipped when UseIntelligence is true, because s_WebGate may not have been loaded
-                // in that case.
+            if (!s_UseIntelligence && s_WebGate != null) {
+                // Skipped when UseIntelligence is true, and when s_WebGate was never loaded (a load
+                // with UseIntelligence true): the file then keeps the gateway it holds.
                 s_INIFile[c_WebGate].SetStringSingleValue(s_WebGate.CSVString);
             }
             // 010800

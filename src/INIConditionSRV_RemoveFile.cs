@@ -19,22 +19,24 @@ namespace lorrevia.com.UCS.Common
             {
                 if (s_INIConditionSRV_RemoveFile == null)
                 {
-                    // The named mutex makes the second null check and the construction atomic, so
-                    // concurrent first callers end up sharing one instance.
+                    // The named mutex makes the second null check, the construction and the
+                    // seeding atomic, so concurrent first callers end up sharing one seeded
+                    // instance.
                     using (new WaitMutex("lorrevia.com.UCS.Common.INIConditionSRV_RemoveFile", WaitMutex.MutexRangeCode.Local200))
                     {
                         if (s_INIConditionSRV_RemoveFile == null)
                         {
-                            s_INIConditionSRV_RemoveFile = new INIConditionSRV_RemoveFile();
+                            INIConditionSRV_RemoveFile aINIConditionSRV_RemoveFile = new INIConditionSRV_RemoveFile();
+                            // Runs on the first-access path only: when the file is not on disk
+                            // yet, it is seeded from INIConditionSRV and written out, so later
+                            // loads read this file instead. It is shared only once seeded.
+                            if (aINIConditionSRV_RemoveFile.INIFile.INIAttribute.Exists == false)
+                            {
+                                aINIConditionSRV_RemoveFile.CopyFromINIConditionSRV(INIConditionSRV.INIInstance.INIFile);
+                                aINIConditionSRV_RemoveFile.Save();
+                            }
+                            s_INIConditionSRV_RemoveFile = aINIConditionSRV_RemoveFile;
                         }
-                    }
-                    // Runs on the first-access path only: when the file is not on disk yet, it is
-                    // seeded from INIConditionSRV and written out, so later loads read this file
-                    // instead.
-                    if (s_INIConditionSRV_RemoveFile.INIFile.INIAttribute.Exists == false)
-                    {
-                        s_INIConditionSRV_RemoveFile.CopyFromINIConditionSRV(INIConditionSRV.INIInstance.INIFile);
-                        s_INIConditionSRV_RemoveFile.Save();
                     }
                 }
                 return s_INIConditionSRV_RemoveFile;
@@ -48,7 +50,7 @@ namespace lorrevia.com.UCS.Common
         public void CopyFromINIConditionSRV(INIFile inINIFile)
         {
             //OtherFileIntervalHours
-            INIInstance.OtherFileIntervalHours = inINIFile[c_OtherFileIntervalHours].GetIntSingleValue(1);
+            this.OtherFileIntervalHours = inINIFile[c_OtherFileIntervalHours].GetIntSingleValue(1);
             //OtherFiles
             List<INIRemoveFile> OtherFilesValues = new List<INIRemoveFile>();
             // Each Params entry is one comma-separated record; one INIRemoveFile is built per
@@ -57,7 +59,7 @@ namespace lorrevia.com.UCS.Common
             {
                 OtherFilesValues.Add(new INIRemoveFile(FileInformation));
             }
-            INIInstance.OtherFiles = OtherFilesValues.ToArray();
+            this.OtherFiles = OtherFilesValues.ToArray();
         }
 
         //----------------------------------------------------------------------

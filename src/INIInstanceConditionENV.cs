@@ -151,7 +151,15 @@ namespace lorrevia.com.UCS.Common
 
         static INIInstanceConditionENV()
         {
-            Reload();
+            // An invalid code on first use leaves the default in place, as after a caught
+            // exception; Reload and Refresh still refuse it.
+            try
+            {
+                Reload();
+            }
+            catch (UserException)
+            {
+            }
         }
 
         public static void Reload()

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using lorrevia.com.Bridge.Common;
@@ -131,6 +132,21 @@ namespace lorrevia.com.UCS.Common.Tests
             File.AppendAllText(doAgentFilePath(), "WebGate=not-a-gate\n");
             INIAgentENV.Reload();
             Assert.True(INIAgentENV.UseIntelligence);
+        }
+
+        [Fact]
+        public void TurningUseIntelligenceOffAfterLoadingItOnSavesAndKeepsTheWebGate()
+        {
+            doSaveAgent("pw");
+            INIAgentENV.UseIntelligence = true;
+            INIAgentENV.Save();
+            Type aFresh = Setup.FreshType(typeof(INIAgentENV));
+            aFresh.GetProperty("UseIntelligence").SetValue(null, false);
+            aFresh.GetMethod("Save").Invoke(null, null);
+
+            INIAgentENV.Reload();
+            Assert.False(INIAgentENV.UseIntelligence);
+            Assert.Equal("gw.example:8443", INIAgentENV.WebGate.EditedFQDNandPort);
         }
 
         [Fact]

@@ -63,6 +63,8 @@ namespace lorrevia.com.UCS.Common.Tests
             Setup.WriteINI("UCSInstanceConditionENV.ini", "NodeInformationCode=1012");
             Assert.Throws<UserException>(() => INIInstanceConditionENV.Reload());
             Assert.Equal("10000000", INIInstanceConditionENV.NodeInformationCode);
+            // On the class's first use the default is kept too, and the class stays usable.
+            Assert.Equal("10000000", Setup.FreshType(typeof(INIInstanceConditionENV)).GetProperty("NodeInformationCode").GetValue(null));
             File.Delete(Setup.INIPath("UCSInstanceConditionENV.ini"));
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Runtime.Loader;
 using lorrevia.com.UCS.Common;
 using Xunit;
 
@@ -35,6 +36,13 @@ namespace lorrevia.com.UCS.Common.Tests
         internal static string INIPath(string inFileName)
         {
             return Path.Combine(INISystem.INIFileFolderPath, inFileName);
+        }
+
+        /// <summary>The class from a fresh copy of the library, as on a service's first use of it.</summary>
+        internal static Type FreshType(Type inType)
+        {
+            AssemblyLoadContext aContext = new AssemblyLoadContext(null, true);
+            return aContext.LoadFromAssemblyPath(inType.Assembly.Location).GetType(inType.FullName);
         }
     }
 }
