@@ -103,16 +103,16 @@ namespace lorrevia.com.UCS.Common
         /****************************************************************/
         public static INIRemoveFile[] GetINIRemoveFiles(string inKeyword)
         {
-            List<INIRemoveFile> tmpINIRequestContextList = new List<INIRemoveFile>();
+            List<INIRemoveFile> tmpINIRemoveFileList = new List<INIRemoveFile>();
 
             // An absent keyword yields no entries, giving an empty array; each entry is parsed by
             // the INIRemoveFile constructor, which may throw on bad text.
             foreach (string tmpParam in s_INIFile[inKeyword].Params)
             {
-                tmpINIRequestContextList.Add(new INIRemoveFile(tmpParam));
+                tmpINIRemoveFileList.Add(new INIRemoveFile(tmpParam));
             }
 
-            return tmpINIRequestContextList.ToArray();
+            return tmpINIRemoveFileList.ToArray();
         }
 
         /****************************************************************/

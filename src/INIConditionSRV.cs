@@ -3674,9 +3674,9 @@ namespace lorrevia.com.UCS.Common {
                 // The decode key is the user name, so the user name must already be loaded before
                 // this line. Moving the password read above the user name read would decode with
                 // the wrong key.
-                CryptoP2 CryptoP2 = new CryptoP2(this.m_SMTPUserName);
+                CryptoP2 aCryptoP2 = new CryptoP2(this.m_SMTPUserName);
                 // From here on, the field holds the plain password. Only Save encodes it again.
-                this.m_SMTPUserPassword = CryptoP2.Decode(m_SMTPUserPassword);
+                this.m_SMTPUserPassword = aCryptoP2.Decode(m_SMTPUserPassword);
             }
             // 240000 ms is 4 minutes.
             this.m_SMTPTimeoutMilliseconds = this.m_INIFile[c_SMTPTimeoutMilliseconds].GetIntSingleValue(240000);
@@ -3837,8 +3837,8 @@ namespace lorrevia.com.UCS.Common {
             if(this.m_TroubleMailUserPassword.Length > 0) {
                 // The key is the trouble-mail user name just read above. That read must stay
                 // before this decode.
-                CryptoP2 CryptoP2 = new CryptoP2(this.m_TroubleMailUserName);
-                this.m_TroubleMailUserPassword = CryptoP2.Decode(m_TroubleMailUserPassword);
+                CryptoP2 aCryptoP2 = new CryptoP2(this.m_TroubleMailUserName);
+                this.m_TroubleMailUserPassword = aCryptoP2.Decode(m_TroubleMailUserPassword);
             }
             this.m_TroubleMailTimeoutMilliseconds = this.m_INIFile[c_TroubleMailTimeoutMilliseconds].GetIntSingleValue(240000);
             this.m_TroubleMailFrom = this.m_INIFile[c_TroubleMailFrom].GetStringSingleValue(string.Empty);
@@ -4146,8 +4146,8 @@ namespace lorrevia.com.UCS.Common {
                     // The encode key is the current user name. If the user name changed, the same
                     // Save writes the new name above, so the name and the cipher stay consistent
                     // in the file.
-                    CryptoP2 CryptoP2 = new CryptoP2(this.m_SMTPUserName);
-                    m_INIFile[c_SMTPUserPassword].SetStringSingleValue(CryptoP2.Encode(this.m_SMTPUserPassword));
+                    CryptoP2 aCryptoP2 = new CryptoP2(this.m_SMTPUserName);
+                    m_INIFile[c_SMTPUserPassword].SetStringSingleValue(aCryptoP2.Encode(this.m_SMTPUserPassword));
                 }
             }
             if(this.m_UpdatedSMTPTimeoutMilliseconds) {
@@ -4425,8 +4425,8 @@ namespace lorrevia.com.UCS.Common {
                 else {
                     // The encode key is the current trouble-mail user name. It is written
                     // alongside in this Save, so the key and the cipher match on the next load.
-                    CryptoP2 CryptoP2 = new CryptoP2(this.m_TroubleMailUserName);
-                    m_INIFile[c_TroubleMailUserPassword].SetStringSingleValue(CryptoP2.Encode(this.m_TroubleMailUserPassword));
+                    CryptoP2 aCryptoP2 = new CryptoP2(this.m_TroubleMailUserName);
+                    m_INIFile[c_TroubleMailUserPassword].SetStringSingleValue(aCryptoP2.Encode(this.m_TroubleMailUserPassword));
                 }
             }
             if(this.m_UpdatedTroubleMailTimeoutMilliseconds) {

@@ -261,19 +261,19 @@ namespace lorrevia.com.UCS.Common
             // Cleared before writing, so the flag is already false if the save throws.
             s_UpdatedAttribute = false;
 
-            INIFile iNIFile = new INIFile(INISystem.INIFileFolderPath, c_FileName, false, false);
-            iNIFile[c_NodeID].SetStringSingleValue(s_NodeID);
-            iNIFile[c_WindowsSID].SetStringSingleValue(s_WindowsSID);
-            iNIFile[c_WindowsSID_Error].SetBoolSingleValue(s_WindowsSID_Error);
-            iNIFile[c_Attribute_Error].SetBoolSingleValue(s_Attribute_Error);
-            iNIFile[c_RefreshInstanceID].SetBoolSingleValue(s_RefreshInstanceID);
-            iNIFile[c_NodeInstanceID].SetStringSingleValue(s_NodeInstanceID);
-            iNIFile[c_NodeInstanceName].SetStringSingleValue(s_NodeInstanceName);
-            iNIFile[c_AzureDeploymentID].SetStringSingleValue(s_AzureDeploymentID);
-            iNIFile[c_AzureInstanceName].SetStringSingleValue(s_AzureInstanceName);
-            iNIFile[c_AzureRoleName].SetStringSingleValue(s_AzureRoleName);
-            iNIFile[c_AmazonInstanceID].SetStringSingleValue(s_AmazonInstanceID);
-            iNIFile.Save(UCSEnvironments.SystemCD);
+            INIFile aINIFile = new INIFile(INISystem.INIFileFolderPath, c_FileName, false, false);
+            aINIFile[c_NodeID].SetStringSingleValue(s_NodeID);
+            aINIFile[c_WindowsSID].SetStringSingleValue(s_WindowsSID);
+            aINIFile[c_WindowsSID_Error].SetBoolSingleValue(s_WindowsSID_Error);
+            aINIFile[c_Attribute_Error].SetBoolSingleValue(s_Attribute_Error);
+            aINIFile[c_RefreshInstanceID].SetBoolSingleValue(s_RefreshInstanceID);
+            aINIFile[c_NodeInstanceID].SetStringSingleValue(s_NodeInstanceID);
+            aINIFile[c_NodeInstanceName].SetStringSingleValue(s_NodeInstanceName);
+            aINIFile[c_AzureDeploymentID].SetStringSingleValue(s_AzureDeploymentID);
+            aINIFile[c_AzureInstanceName].SetStringSingleValue(s_AzureInstanceName);
+            aINIFile[c_AzureRoleName].SetStringSingleValue(s_AzureRoleName);
+            aINIFile[c_AmazonInstanceID].SetStringSingleValue(s_AmazonInstanceID);
+            aINIFile.Save(UCSEnvironments.SystemCD);
         }
 
         public static void Delete()

@@ -242,14 +242,14 @@ namespace lorrevia.com.UCS.Common
             // from seeing a half-replaced file.
             using (WaitMutex aMutex = new WaitMutex(GetMutexName()))
             {
-                using (TextReader inTextReader = new TextReader(inFilePath, FileShare.Read, System.Text.Encoding.UTF8))
+                using (TextReader aTextReader = new TextReader(inFilePath, FileShare.Read, System.Text.Encoding.UTF8))
                 {
-                    if (inTextReader.Read() == false)
+                    if (aTextReader.Read() == false)
                     {
                         throw new UserException("MailFile Format Error");
                     }
 
-                    BSTRX aBstrx = new BSTRX(inTextReader.Line, BSTRX.StringStyle.Base64Extension);
+                    BSTRX aBstrx = new BSTRX(aTextReader.Line, BSTRX.StringStyle.Base64Extension);
                     m_MailID = aBstrx[c_MailID];
                     m_From = aBstrx[c_From];
                     m_Subject = aBstrx[c_Subject];
@@ -274,30 +274,30 @@ namespace lorrevia.com.UCS.Common
                         UseReplyTos = bool.Parse(aBstrx[5]);
                     }
 
-                    if (inTextReader.Read() == false)
+                    if (aTextReader.Read() == false)
                     {
                         throw new UserException("MailFile Format Error in Tos");
                     }
-                    m_Tos = SetMultiLine(inTextReader.Line);
+                    m_Tos = SetMultiLine(aTextReader.Line);
 
-                    if (inTextReader.Read() == false)
+                    if (aTextReader.Read() == false)
                     {
                         throw new UserException("MailFile Format Error in CCs");
                     }
-                    m_CCs = SetMultiLine(inTextReader.Line);
+                    m_CCs = SetMultiLine(aTextReader.Line);
 
-                    if (inTextReader.Read() == false)
+                    if (aTextReader.Read() == false)
                     {
                         throw new UserException("MailFile Format Error in BCCs");
                     }
-                    m_BCCs = SetMultiLine(inTextReader.Line);
+                    m_BCCs = SetMultiLine(aTextReader.Line);
 
                     List<string> aAttach = new List<string>();
                     // Every remaining line is an attachment. Each one is written out to a fresh
                     // temporary file, and this object then refers to that copy.
-                    while (inTextReader.Read() == true)
+                    while (aTextReader.Read() == true)
                     {
-                        aAttach.Add(SetAttachFile(inTextReader.Line));
+                        aAttach.Add(SetAttachFile(aTextReader.Line));
                     }
                     m_AttachFilePaths = aAttach.ToArray();
                 }
@@ -319,7 +319,7 @@ namespace lorrevia.com.UCS.Common
                 // The mail is written to a temporary file first and then moved into place, so a
                 // watcher for ".ucsmail" never picks up a partial file.
                 string aTempFilePath = System.IO.Path.Combine(MailFolderPath, MailID + ".tmp");
-                using (TextWriter inTextWriter = new TextWriter(aTempFilePath, FileShare.None, FileMode.Create, System.Text.Encoding.UTF8))
+                using (TextWriter aTextWriter = new TextWriter(aTempFilePath, FileShare.None, FileMode.Create, System.Text.Encoding.UTF8))
                 {
                     // メールIDなどを行出力
                     BSTRX aBstrx = new BSTRX(6);
@@ -329,17 +329,17 @@ namespace lorrevia.com.UCS.Common
                     aBstrx[3] = m_Body;
                     aBstrx[4] = m_TroubleMail.ToString();
                     aBstrx[5] = UseReplyTos.ToString();
-                    inTextWriter.Write(aBstrx.Base64Extension);
+                    aTextWriter.Write(aBstrx.Base64Extension);
 
                     // メールアドレス群行を出力
-                    inTextWriter.Write(doGetMailAddrString(m_Tos));
-                    inTextWriter.Write(doGetMailAddrString(m_CCs));
-                    inTextWriter.Write(doGetMailAddrString(m_BCCs));
+                    aTextWriter.Write(doGetMailAddrString(m_Tos));
+                    aTextWriter.Write(doGetMailAddrString(m_CCs));
+                    aTextWriter.Write(doGetMailAddrString(m_BCCs));
 
                     // 添付書類群行を出力
                     foreach (string aAttachFilePath in m_AttachFilePaths)
                     {
-                        inTextWriter.Write(GetAttachFile(aAttachFilePath));
+                        aTextWriter.Write(GetAttachFile(aAttachFilePath));
                     }
                 }
                 // File.Move throws if the target already exists, so Save succeeds only once per
