@@ -343,7 +343,7 @@ namespace lorrevia.com.UCS.Common {
 
             // Every encrypted option key is blank, as in a new file or one from version 010001, so
             // all options take their defaults here and the decoder is never built. If even one key
-            // holds a value, every option is read through doGetCrypeFields instead.
+            // holds a value, every option is read through doGetCryptedFields instead.
             if (s_INIFile[c_UseIntelligence].SingleValue.Length == 0
                 && s_INIFile[c_IsUniversalOwner].SingleValue.Length == 0
                 && s_INIFile[c_IsMultiInstanceNode].SingleValue.Length == 0
@@ -371,7 +371,7 @@ namespace lorrevia.com.UCS.Common {
                 s_UseCustomWatch = false;
             }
             else {
-                doGetCrypeFields();
+                doGetCryptedFields();
             }
 
             #endregion
@@ -430,9 +430,9 @@ namespace lorrevia.com.UCS.Common {
             }
         }
         #endregion
-        #region doGetCrypeFields
+        #region doGetCryptedFields
         /// <summary>Version 010800以降の Crypted項目</summary>
-        private static void doGetCrypeFields() {
+        private static void doGetCryptedFields() {
             // The options are encrypted with the web service password as the key, so the NodeInfo
             // block must be read before this point. If the password changes, options saved under
             // the old one will no longer decode to their name prefix and will fall back to
@@ -706,7 +706,7 @@ namespace lorrevia.com.UCS.Common {
             // 010800
             CryptoP1 cp1 = new CryptoP1(s_WebServicePassword);
             // Each value is written as the key name plus the value, so the prefix check in
-            // doGetCrypeFields can detect a decode under the wrong key.
+            // doGetCryptedFields can detect a decode under the wrong key.
             s_INIFile[c_UseIntelligence].SingleValue = cp1.Encode(c_UseIntelligence + s_UseIntelligence.ToString());
             s_INIFile[c_IsUniversalOwner].SingleValue = cp1.Encode(c_IsUniversalOwner + s_IsUniversalOwner.ToString());
             s_INIFile[c_IsMultiInstanceNode].SingleValue = cp1.Encode(c_IsMultiInstanceNode + s_IsMultiInstanceNode.ToString());

@@ -65,7 +65,7 @@ namespace lorrevia.com.UCS.Common
         }
 
         /// <summary>INIファイルフォルダパスの存在確認をしたかどうか</summary>
-        static bool s_CheckExitsINIFileFolder;
+        static bool s_CheckExistsINIFileFolder;
         /// <summary>INIファイルフォルダパス</summary>
         const string c_INIFileFolderPath = "INIFileFolderPath";
         /// <summary>INIファイルフォルダパス</summary>
@@ -79,10 +79,10 @@ namespace lorrevia.com.UCS.Common
             {
                 // The folder is created lazily, on the first read after a load or a change of
                 // value, so later reads skip the file-system call.
-                if (s_CheckExitsINIFileFolder == false)
+                if (s_CheckExistsINIFileFolder == false)
                 {
                     FileControl.CreateFolder(s_INIFileFolderPath);
-                    s_CheckExitsINIFileFolder = true;
+                    s_CheckExistsINIFileFolder = true;
                 }
                 return s_INIFileFolderPath;
             }
@@ -94,7 +94,7 @@ namespace lorrevia.com.UCS.Common
                 {
                     s_INIFileFolderPath = value;
                     //フォルダー存在確認をさせる
-                    s_CheckExitsINIFileFolder = false;
+                    s_CheckExistsINIFileFolder = false;
                     //フラグ更新
                     s_UpdatedINIFileFolderPath = true;
                 }
@@ -104,7 +104,7 @@ namespace lorrevia.com.UCS.Common
         //--------------------------------------------------------------------
 
         /// <summary> Poolフォルダの存在確認をしたかどうか</summary>
-        static bool s_CheckExitsPoolFolder;
+        static bool s_CheckExistsPoolFolder;
         /// <summary>Poolフォルダパス</summary>
         const string c_PoolFolderPath = "PoolFolderPath";
         /// <summary>Poolフォルダパス</summary>
@@ -116,10 +116,10 @@ namespace lorrevia.com.UCS.Common
         {
             get
             {
-                if (s_CheckExitsPoolFolder == false)
+                if (s_CheckExistsPoolFolder == false)
                 {
                     FileControl.CreateFolder(s_PoolFolderPath);
-                    s_CheckExitsPoolFolder = true;
+                    s_CheckExistsPoolFolder = true;
                 }
                 return s_PoolFolderPath;
             }
@@ -131,7 +131,7 @@ namespace lorrevia.com.UCS.Common
                 {
                     s_PoolFolderPath = value;
                     //フォルダー存在確認をさせる
-                    s_CheckExitsPoolFolder = false;
+                    s_CheckExistsPoolFolder = false;
                     //フラグ更新
                     s_UpdatedPoolFolderPath = true;
                 }
@@ -139,7 +139,7 @@ namespace lorrevia.com.UCS.Common
         }
 
         /// <summary> Mailフォルダの存在確認をしたかどうか</summary>
-        static bool s_CheckExitsMailFolder;
+        static bool s_CheckExistsMailFolder;
         /// <summary>Mailフォルダパス</summary>
         const string c_MailFolderPath = "MailFolderPath";
         /// <summary>Mailフォルダパス</summary>
@@ -151,10 +151,10 @@ namespace lorrevia.com.UCS.Common
         {
             get
             {
-                if (s_CheckExitsMailFolder == false)
+                if (s_CheckExistsMailFolder == false)
                 {
                     FileControl.CreateFolder(s_MailFolderPath);
-                    s_CheckExitsMailFolder = true;
+                    s_CheckExistsMailFolder = true;
                 }
                 return s_MailFolderPath;
             }
@@ -166,7 +166,7 @@ namespace lorrevia.com.UCS.Common
                 {
                     s_MailFolderPath = value;
                     //フォルダー存在確認をさせる
-                    s_CheckExitsMailFolder = false;
+                    s_CheckExistsMailFolder = false;
                     //フラグ更新
                     s_UpdatedMailFolderPath = true;
                 }
@@ -174,7 +174,7 @@ namespace lorrevia.com.UCS.Common
         }
 
         /// <summary> WebHookフォルダの存在確認をしたかどうか</summary>
-        static bool s_CheckExitsWebHookFolder;
+        static bool s_CheckExistsWebHookFolder;
         /// <summary>WebHookフォルダパス</summary>
         const string c_WebHookFolderPath = "WebHookFolderPath";
         /// <summary>WebHookフォルダパス</summary>
@@ -186,10 +186,10 @@ namespace lorrevia.com.UCS.Common
         {
             get
             {
-                if (s_CheckExitsWebHookFolder == false)
+                if (s_CheckExistsWebHookFolder == false)
                 {
                     FileControl.CreateFolder(s_WebHookFolderPath);
-                    s_CheckExitsWebHookFolder = true;
+                    s_CheckExistsWebHookFolder = true;
                 }
                 return s_WebHookFolderPath;
             }
@@ -201,7 +201,7 @@ namespace lorrevia.com.UCS.Common
                 {
                     s_WebHookFolderPath = value;
                     //フォルダー存在確認をさせる
-                    s_CheckExitsWebHookFolder = false;
+                    s_CheckExistsWebHookFolder = false;
                     //フラグ更新
                     s_UpdatedWebHookFolderPath = true;
                 }
@@ -209,7 +209,7 @@ namespace lorrevia.com.UCS.Common
         }
 
         /// <summary> Statisticsフォルダの存在確認をしたかどうか</summary>
-        static bool s_CheckExitsStatisticsFolder;
+        static bool s_CheckExistsStatisticsFolder;
         /// <summary>Statisticsフォルダパス</summary>
         const string c_StatisticsFolderPath = "StatisticsFolderPath";
         /// <summary>Statisticsフォルダパス</summary>
@@ -221,10 +221,10 @@ namespace lorrevia.com.UCS.Common
         {
             get
             {
-                if (s_CheckExitsStatisticsFolder == false)
+                if (s_CheckExistsStatisticsFolder == false)
                 {
                     FileControl.CreateFolder(s_StatisticsFolderPath);
-                    s_CheckExitsStatisticsFolder = true;
+                    s_CheckExistsStatisticsFolder = true;
                 }
                 return s_StatisticsFolderPath;
             }
@@ -236,7 +236,7 @@ namespace lorrevia.com.UCS.Common
                 {
                     s_StatisticsFolderPath = value;
                     //フォルダー存在確認をさせる
-                    s_CheckExitsStatisticsFolder = false;
+                    s_CheckExistsStatisticsFolder = false;
                     //フラグ更新
                     s_UpdatedStatisticsFolderPath = true;
                 }
@@ -244,7 +244,7 @@ namespace lorrevia.com.UCS.Common
         }
 
         /// <summary> Counterフォルダの存在確認をしたかどうか</summary>
-        static bool s_CheckExitsCounterFolder;
+        static bool s_CheckExistsCounterFolder;
         /// <summary>Counterフォルダパス</summary>
         const string c_CounterFolderPath = "CounterFolderPath";
         /// <summary>Counterフォルダパス</summary>
@@ -256,10 +256,10 @@ namespace lorrevia.com.UCS.Common
         {
             get
             {
-                if (s_CheckExitsCounterFolder == false)
+                if (s_CheckExistsCounterFolder == false)
                 {
                     FileControl.CreateFolder(s_CounterFolderPath);
-                    s_CheckExitsCounterFolder = true;
+                    s_CheckExistsCounterFolder = true;
                 }
                 return s_CounterFolderPath;
             }
@@ -271,7 +271,7 @@ namespace lorrevia.com.UCS.Common
                 {
                     s_CounterFolderPath = value;
                     //フォルダー存在確認をさせる
-                    s_CheckExitsCounterFolder = false;
+                    s_CheckExistsCounterFolder = false;
                     //フラグ更新
                     s_UpdatedCounterFolderPath = true;
                 }
@@ -336,27 +336,27 @@ namespace lorrevia.com.UCS.Common
             // so this line must stay after the root path.
             s_INIFileFolderPath = s_INIFile[c_INIFileFolderPath].GetStringSingleValue(GetDefaultINIFileFolderPath());
             //フォルダー存在確認をさせるためのフラグ
-            s_CheckExitsINIFileFolder = false;
+            s_CheckExistsINIFileFolder = false;
 
             s_PoolFolderPath = s_INIFile[c_PoolFolderPath].GetStringSingleValue(GetDefaultPoolFolderPath());
             //フォルダー存在確認をさせるためのフラグ
-            s_CheckExitsPoolFolder = false;
+            s_CheckExistsPoolFolder = false;
 
             s_MailFolderPath = s_INIFile[c_MailFolderPath].GetStringSingleValue(GetDefaultMailFolderPath());
             //フォルダー存在確認をさせるためのフラグ
-            s_CheckExitsMailFolder = false;
+            s_CheckExistsMailFolder = false;
 
             s_WebHookFolderPath = s_INIFile[c_WebHookFolderPath].GetStringSingleValue(GetDefaultWebHookFolderPath());
             //フォルダー存在確認をさせるためのフラグ
-            s_CheckExitsWebHookFolder = false;
+            s_CheckExistsWebHookFolder = false;
 
             s_StatisticsFolderPath = s_INIFile[c_StatisticsFolderPath].GetStringSingleValue(GetDefaultStatisticsFolderPath());
             //フォルダー存在確認をさせるためのフラグ
-            s_CheckExitsStatisticsFolder = false;
+            s_CheckExistsStatisticsFolder = false;
 
             s_CounterFolderPath = s_INIFile[c_CounterFolderPath].GetStringSingleValue(GetDefaultCounterFolderPath());
             //フォルダー存在確認をさせるためのフラグ
-            s_CheckExitsCounterFolder = false;
+            s_CheckExistsCounterFolder = false;
 
             //ユーザーによるINIファイルの編集に対応できるようにマージしておく
             s_ServiceRuntimeDLLVersions = doMergeServiceRuntimeDLLVersions(s_INIFile[c_ServiceRuntimeDLLVersions].Params);

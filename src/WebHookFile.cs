@@ -165,7 +165,7 @@ namespace lorrevia.com.UCS.Common
         /// </summary>
         /// <param name="inSubject">メール件名</param>
         /// <param name="inBody">メール本文</param>
-        public WebHookFile(string inOwnerID, string inOwnerCD, string inOwnerName, string inMailNotificationID, string inMailNotificationCD, string inMailNotificationOnDemandID, WebHookTypeCode inWebHookType, string inToAddr, string inMessageCD, string inSubject, string inBody, string inCondoleID)
+        public WebHookFile(string inOwnerID, string inOwnerCD, string inOwnerName, string inMailNotificationID, string inMailNotificationCD, string inMailNotificationOnDemandID, WebHookTypeCode inWebHookType, string inToAddr, string inMessageCD, string inSubject, string inBody, string inConsoleID)
         {
             //ID設定
             WebHookID = lorrevia.com.Bridge.Common.GUID.GetGUID();
@@ -216,7 +216,7 @@ namespace lorrevia.com.UCS.Common
             MessageCD = inMessageCD;
             Subject = inSubject;
             Body = inBody;
-            ConsoleID = inCondoleID;
+            ConsoleID = inConsoleID;
         }
 
         /// <summary>
