@@ -497,7 +497,7 @@ namespace lorrevia.com.UCS.Common {
                 if (temp.StartsWith(c_AgentNodeType)) {
                     // The number after the prefix is cast straight to the enum without a range
                     // check, so an undefined code is kept as it is.
-                    s_AgentNodeType = (AgentNodeTypeCode)(int.Parse(temp.Substring(c_AgentNodeType.Length)));
+                    s_AgentNodeType = (AgentNodeTypeCode)int.Parse(temp.Substring(c_AgentNodeType.Length));
                 }
                 else {
                     s_AgentNodeType = AgentNodeTypeCode.Windows;

@@ -2195,12 +2195,12 @@ namespace lorrevia.com.UCS.Common {
             get {
                 // This is a plain cast of the stored number with no range check. A number from the
                 // file that has no SendTypeCode member still comes back as that numeric value.
-                return ((SendMail.SendTypeCode)(this.SMTPTypeNumber));
+                return (SendMail.SendTypeCode)this.SMTPTypeNumber;
             }
             set {
                 // The setter goes through SMTPTypeNumber, so the change flag is set only when the
                 // number actually differs.
-                this.SMTPTypeNumber = ((int)(value));
+                this.SMTPTypeNumber = (int)value;
             }
         }
 
@@ -3296,12 +3296,12 @@ namespace lorrevia.com.UCS.Common {
             get {
                 // This is a plain cast with no range check. An unknown number from the file is
                 // returned as-is.
-                return ((SendMail.SendTypeCode)(this.TroubleMailTypeNumber));
+                return (SendMail.SendTypeCode)this.TroubleMailTypeNumber;
             }
             set {
                 // The setter goes through TroubleMailTypeNumber, so the flag is set only on an
                 // actual change.
-                this.TroubleMailTypeNumber = ((int)(value));
+                this.TroubleMailTypeNumber = (int)value;
             }
         }
 
