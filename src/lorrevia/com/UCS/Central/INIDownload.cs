@@ -275,7 +275,7 @@ namespace lorrevia.com.UCS.Central
             // triggers the removal.
             if (INIAgentENV.CloudID == this.CloudID && INIAgentENV.OwnerID == this.OwnerID && INIAgentENV.NodeID == this.NodeID)
                 return; // 一致で問題なし
-            doRemoveINIFile("UCSInstanceENV.ini");
+            doRemoveINIFile(INIInstanceENV.c_FileName);
             doRemoveINIFile("UCSDefineUp.ini");
         }
 
