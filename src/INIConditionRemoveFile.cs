@@ -131,7 +131,7 @@ namespace lorrevia.com.UCS.Common
 
         /****************************************************************/
         /// <summary>
-        /// キーの存在确认
+        /// キーの存在確認
         /// </summary>
         /// <param name="inKeyword"></param>
         /// <returns></returns>

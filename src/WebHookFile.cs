@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using lorrevia.com.Bridge.Common;
-using lorrevia.com.UCS.Common;
 
 namespace lorrevia.com.UCS.Common
 {
